@@ -287,6 +287,31 @@ namespace Installer
                 }
             }
 
+            // DOWNLOAD ARASAAC, once its licence is accepted
+            backWorker.ReportProgress(77);
+
+            DialogResult arasaacLicence = DialogResult.Cancel;
+            Invoke((Action)(() => arasaacLicence = new LicencePageArasaac().ShowDialog()));
+
+            if (arasaacLicence == DialogResult.OK)
+            {
+                for (int part = 1; part <= 4; part++)
+                {
+                    if (!File.Exists(pathFileARASAAC + "ARASAAC" + part + ".txt"))
+                    {
+                        DownloadARASAAC("ARASAAC" + part);
+
+                        while (locking)
+                        {
+                            Thread.Sleep(10);
+                        }
+                    }
+                    backWorker.ReportProgress(77 + part);
+                }
+
+                ImportExtractedArasaac();
+            }
+
             success = success && InstallSoftware.InstallIcon();
 
             success = success && InstallSoftware.InstallUninstall();

@@ -31,13 +31,25 @@ namespace Installer
         private void linkARASAAC_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkARASAAC.LinkVisited = true;
-            System.Diagnostics.Process.Start("http://www.arasaac.org/condiciones_uso.php");
+            OpenLink("http://www.arasaac.org/condiciones_uso.php");
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkCC.LinkVisited = true;
-            System.Diagnostics.Process.Start("https://creativecommons.org/licenses/by-nc-sa/3.0/");
+            OpenLink("https://creativecommons.org/licenses/by-nc-sa/3.0/");
+        }
+
+        /// <summary>
+        /// On Unix the address goes to the machine's URL opener, since Mono's shell execute
+        /// cannot open one.
+        /// </summary>
+        private static void OpenLink(string address)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", address);
+            else
+                System.Diagnostics.Process.Start(address);
         }
 
         private void checkBox_CheckedChanged(object sender, EventArgs e)

@@ -138,7 +138,7 @@ namespace UpdaterClientStandard
                     if (files.Any())
                     {
                         var last = files.Last();
-                        startFrom = Convert.ToInt32(last.Split('.')[1].Replace("z", string.Empty));
+                        startFrom = Convert.ToInt32(Path.GetExtension(last).Replace(".z", string.Empty));
                     }
                 }
                 for (int i = startFrom; i < count; i++)
