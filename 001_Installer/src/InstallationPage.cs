@@ -75,8 +75,9 @@ namespace Installer
         {
             client.AuthCompleteAction = result =>
             {
+                // Started on the form's thread, so that its progress and its end come back there.
                 if (result)
-                    backWorker.RunWorkerAsync();
+                    Invoke((Action)backWorker.RunWorkerAsync);
                 else
                 {
                     MessageBox.Show("errore di autenticazione");

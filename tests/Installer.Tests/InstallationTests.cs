@@ -12,22 +12,17 @@ namespace Installer.Tests
 {
     public class InstallationTests : MachineTest
     {
-        private const string RedistKey = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64";
-
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
         public void TrialRegistersThenInstallsEverythingToCompletion(bool acceptArasaac)
         {
-            Registry.LocalMachine.DeleteSubKeyTree(RedistKey, false);
             using (Index index = Ui.WalkToRegistration(null))
             using (ModalAnswerer answerer = new ModalAnswerer(form => form is LicencePageArasaac ? AnswerArasaac(form, acceptArasaac) : DialogResult.OK))
             {
                 Ui.Press(index, "pbInternet");
 
-                // The worker's events come on pool threads, so the step label may change after the
-                // end: the completed panel is what the user sees.
-                Assert.True(Ui.WaitFor(() => index.Controls.Find("pCompleted", true).Any(panel => panel.Visible)
+                Assert.True(Ui.WaitFor(() => index.Controls.Find("lStep", true).Any(step => step.Text == Language.InstallationCompleted)
                                              && Ui.Find<Label>(index, "lEnd").ForeColor == Color.White, 180));
                 Assert.Contains(Language.lRedist, answerer.Messages);
                 Assert.NotNull(Registry.LocalMachine.OpenSubKey(RedistKey));

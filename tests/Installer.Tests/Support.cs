@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DialogSecurity;
 using Installer;
@@ -37,8 +36,13 @@ namespace Installer.Tests
             Clean();
         }
 
+        public const string RedistKey = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64";
+
         private static void Clean()
         {
+            // Every installation then runs the runtime installer. Mono keeps a key that was
+            // opened and not closed, as InstallRedist leaves it, even after it is deleted.
+            Registry.LocalMachine.DeleteSubKeyTree(RedistKey, false);
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DialogoAAC", false);
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\DialogoAAC", false);
             FileInformation.deleteFileInfo(FileInformation.authenticationCodeFile);
@@ -84,33 +88,6 @@ namespace Installer.Tests
             index.Show();
             Pump();
             return index;
-        }
-
-        /// <summary>
-        /// Runs code that ends in Application.Exit on a thread of its own, whose message queue
-        /// the exit then closes, so that later tests' windows still run.
-        /// </summary>
-        public static void OnOwnThread(Action action)
-        {
-            Exception failure = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    action();
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-            {
-                throw new AggregateException(failure);
-            }
         }
 
         public static T Find<T>(Control root, string name) where T : Control

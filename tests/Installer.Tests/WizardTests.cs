@@ -148,25 +148,23 @@ namespace Installer.Tests
         [Fact]
         public void CloseButtonAsksAndOnYesRemovesTheFlag()
         {
-            Record("trial30days");
-            Ui.OnOwnThread(() =>
+            using (Index index = Ui.StartIndex())
             {
-                using (Index index = Ui.StartIndex())
+                Record("trial30days");
+                using (new ModalAnswerer(DialogResult.No))
                 {
-                    using (new ModalAnswerer(DialogResult.No))
-                    {
-                        Ui.Click(index, "bCancel");
-                    }
-                    Assert.True(Register.RegistryKeyAlreadyInstalled());
-
-                    using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.Yes))
-                    {
-                        Ui.Click(index, "bCancel");
-                        Assert.Equal(new[] { Language.programMsgClosing }, answerer.Messages);
-                    }
-                    Assert.False(Register.RegistryKeyAlreadyInstalled());
+                    Ui.Click(index, "bCancel");
                 }
-            });
+                Assert.True(Register.RegistryKeyAlreadyInstalled());
+
+                using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.Yes))
+                {
+                    // Application.Exit follows; the pump after the click takes its quit message.
+                    Ui.Click(index, "bCancel");
+                    Assert.Equal(new[] { Language.programMsgClosing }, answerer.Messages);
+                }
+                Assert.False(Register.RegistryKeyAlreadyInstalled());
+            }
         }
 
         [Fact]
