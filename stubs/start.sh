@@ -39,7 +39,12 @@ head -c 200000 /dev/urandom > "$run/data/data1/voices.dat"
 
 install -m 755 "$run/vcredist/vc_redist.x64.exe" "$installer/"
 # With MONO_IOMAP=all the code's C:\Windows\... paths are relative to the installer's folder.
-mkdir -p "$installer/C:/Windows/System32" "$installer/C:/Windows/system" "$installer/C:/Windows/Microsoft.NET"
+# Mono's File.Exists does not map a relative path's backslashes: the files that the code looks
+# for there get their Windows names too, as links to where the writes land.
+for folder in System32 system Microsoft.NET; do
+  mkdir -p "$installer/C:/Windows/$folder"
+  ln -sfn "C:/Windows/$folder/DialogoInformation.dll" "$installer/C:\\Windows\\$folder\\DialogoInformation.dll"
+done
 
 bash "$here/stop.sh"
 nohup dotnet "$run/servers/Servers.dll" --data "$run/data" --certs "$run" > "$run/servers.log" 2>&1 &

@@ -155,7 +155,7 @@ namespace DialogSecurity
                 DateTimeOffset now = DateTimeOffset.Now;
                 localDate = DateTime.Parse(datetime) + now.Offset;
 
-                DateTime trial = DateTime.ParseExact(localDate.ToString(), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture);
+                DateTime trial = DateTime.ParseExact(localDate.ToString("dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture);
 
                 if (string.IsNullOrEmpty(datetime))
                     return DateTime.Now.ToString("dd/MM/yyyy");

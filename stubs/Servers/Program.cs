@@ -44,7 +44,7 @@ app.MapGet("/api/auth/GetDownloadResources", (string resource) =>
 // Registration and activation server: a licence server stand-in refuses every request.
 app.MapPost("/api/{type}", (string type) => "SERIAL_NOT_VALID");
 
-// Time server: the current time in UTC, as a JSON string.
-app.MapGet("/api/Dialogo/get_time", () => Results.Json(DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss")));
+// Time server: the current time in UTC, as a JSON string that Json.NET keeps a string.
+app.MapGet("/api/Dialogo/get_time", () => Results.Json(DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss")));
 
 app.Run();

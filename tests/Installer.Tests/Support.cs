@@ -25,11 +25,6 @@ namespace Installer.Tests
         protected MachineTest()
         {
             Clean();
-            // With MONO_IOMAP=all the code's C:\Windows\... paths lie under the working folder.
-            foreach (string file in new[] { FileInformation.authenticationCodeFile, FileInformation.serialCodeFile, FileInformation.identificationCodeFile })
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(file.Replace('\\', '/')));
-            }
         }
 
         public virtual void Dispose()
@@ -46,9 +41,10 @@ namespace Installer.Tests
             Registry.LocalMachine.DeleteSubKeyTree(RedistKey, false);
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DialogoAAC", false);
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\DialogoAAC", false);
-            FileInformation.deleteFileInfo(FileInformation.authenticationCodeFile);
-            FileInformation.deleteFileInfo(FileInformation.serialCodeFile);
-            FileInformation.deleteFileInfo(FileInformation.identificationCodeFile);
+            foreach (string file in new[] { FileInformation.authenticationCodeFile, FileInformation.serialCodeFile, FileInformation.identificationCodeFile })
+            {
+                DeleteInfoFile(file);
+            }
             foreach (string folder in new[] { InstallSoftware.dirTmpDownloads, InstallSoftware.InstallFolder, Path.Combine(Pictures, "PACS"), Path.Combine(Pictures, "Arasaac_IT") })
             {
                 if (Directory.Exists(folder))
@@ -60,6 +56,15 @@ namespace Installer.Tests
             Program.language = "it";
             Program.region = "Europe";
             Program.isTrial30Days = false;
+        }
+
+        /// <summary>
+        /// Deletes where the writes land, and keeps the link under the Windows name that
+        /// stubs/start.sh lays for Mono's File.Exists.
+        /// </summary>
+        protected static void DeleteInfoFile(string file)
+        {
+            File.Delete(file.Replace('\\', '/'));
         }
 
         /// <summary>
