@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using DialogSecurity;
@@ -84,6 +86,56 @@ namespace Installer.Tests
     /// </summary>
     public static class Ui
     {
+        private static readonly BlockingCollection<Action> work = StartThread();
+
+        private static BlockingCollection<Action> StartThread()
+        {
+            BlockingCollection<Action> queue = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in queue.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return queue;
+        }
+
+        /// <summary>
+        /// Mono's Windows Forms posts back to the thread that first made a window, so every test
+        /// that makes windows runs on that one thread.
+        /// </summary>
+        public static void Run(Action test)
+        {
+            ExceptionDispatchInfo failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try
+                    {
+                        test();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = ExceptionDispatchInfo.Capture(e);
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (failure != null)
+            {
+                failure.Throw();
+            }
+        }
+
         /// <summary>
         /// Opens the installer's main window as Program.Main does after the language dialog.
         /// </summary>
