@@ -65,7 +65,7 @@ namespace Installer.Tests
             client.DownloadUpdate("it", "PACS", folder, done.SetResult);
             Assert.Same(done.Task, await Task.WhenAny(done.Task, Task.Delay(30000)));
 
-            Assert.Null(done.Task.Result.Error);
+            Assert.Null((await done.Task).Error);
             using (ZipFile zip = ZipFile.Read(Path.Combine(folder, "PACS.zip")))
             {
                 Assert.True(zip.ContainsEntry("Colorate/mela.png"));
