@@ -14,7 +14,8 @@ grep -q "hub-eu.example" /etc/hosts ||
   echo "127.0.0.1 hub-eu.example hub-cn.example timeserver.example www.registration-server.example" >> /etc/hosts
 
 if [ ! -f "$run/server.crt" ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -days 365 -subj "/CN=Installer stand-ins CA" \
+  # A CA of its own name, so that Mono never takes an older one of the same name.
+  openssl req -x509 -newkey rsa:2048 -nodes -days 365 -subj "/CN=Installer stand-ins CA $(date +%s)" \
     -keyout "$run/ca.key" -out "$run/ca.crt" 2>/dev/null
   openssl req -newkey rsa:2048 -nodes -subj "/CN=hub-eu.example" \
     -keyout "$run/server.key" -out "$run/server.csr" 2>/dev/null
