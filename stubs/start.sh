@@ -41,10 +41,12 @@ head -c 200000 /dev/urandom > "$run/data/data1/voices.dat"
 install -m 755 "$run/vcredist/vc_redist.x64.exe" "$installer/"
 # With MONO_IOMAP=all the code's C:\Windows\... paths are relative to the installer's folder.
 # Mono's File.Exists does not map a relative path's backslashes: the files that the code looks
-# for there get their Windows names too, as links to where the writes land.
+# for there stay under their Windows names, and the writes reach them through links.
 for folder in System32 system Microsoft.NET; do
+  file="$installer/C:\\Windows\\$folder\\DialogoInformation.dll"
+  [ ! -L "$file" ] || rm "$file"   # an earlier layout's link
   mkdir -p "$installer/C:/Windows/$folder"
-  ln -sfn "C:/Windows/$folder/DialogoInformation.dll" "$installer/C:\\Windows\\$folder\\DialogoInformation.dll"
+  ln -sfn "../../../C:\\Windows\\$folder\\DialogoInformation.dll" "$installer/C:/Windows/$folder/DialogoInformation.dll"
 done
 
 bash "$here/stop.sh"

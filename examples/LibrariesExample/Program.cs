@@ -1,7 +1,7 @@
 // What the main program does with the two libraries, for the calls that the installer does not
 // make: the licence check on what the installer recorded, bans and trial, the PACS translation
 // and a whole download. Each call prints its result, or the exception it throws.
-// Usage: LibrariesExample <folder holding PACS> <language> <output folder>
+// Usage, in the installer's folder, where it records: LibrariesExample <folder holding PACS> <language> <output folder>
 using System;
 using System.Globalization;
 using System.IO;
@@ -36,6 +36,9 @@ static class Program
 
         Print("Ban.SetNewInternetConnection", () => { Ban.SetNewInternetConnection(); return "done"; });
         Print("Ban.SetLastStart", () => { Ban.SetLastStart(); return "done"; });
+        Print("Ban.AddBan", () => { Ban.AddBan(); return "done"; });
+        Print("Ban.isRegistryBanned", () => Ban.isRegistryBanned());
+        Print("Ban.DeleteBan", () => { Ban.DeleteBan(); return "done"; });
         Print("Ban.isRegistryBanned", () => Ban.isRegistryBanned());
         Print("Ban.isTimeForConnectionExpired", () => Ban.isTimeForConnectionExpired());
         Print("Ban.isLastStartHigherThanToday", () => Ban.isLastStartHigherThanToday());

@@ -61,7 +61,7 @@ namespace Installer.Tests
 
             FileInformation.createFileInfo(FileInformation.serialCodeFile, HashFunctions.generateHash("ZZ99-ZZ99-ZZ99-ZZ99"));
             Assert.Equal("Serial not valid", Assert.Throws<Exception>(() => CheckInformation.checkInformations()).Message);
-            DeleteInfoFile(FileInformation.serialCodeFile);
+            FileInformation.deleteFileInfo(FileInformation.serialCodeFile);
             Assert.Equal("File Serial not found.", Assert.Throws<Exception>(() => CheckInformation.checkInformationsForUpdate()).Message);
         }
 

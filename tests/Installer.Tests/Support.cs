@@ -45,7 +45,7 @@ namespace Installer.Tests
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\DialogoAAC", false);
             foreach (string file in new[] { FileInformation.authenticationCodeFile, FileInformation.serialCodeFile, FileInformation.identificationCodeFile })
             {
-                DeleteInfoFile(file);
+                FileInformation.deleteFileInfo(file);
             }
             foreach (string folder in new[] { InstallSoftware.dirTmpDownloads, InstallSoftware.InstallFolder, Path.Combine(Pictures, "PACS"), Path.Combine(Pictures, "Arasaac_IT") })
             {
@@ -58,15 +58,6 @@ namespace Installer.Tests
             Program.language = "it";
             Program.region = "Europe";
             Program.isTrial30Days = false;
-        }
-
-        /// <summary>
-        /// Deletes where the writes land, and keeps the link under the Windows name that
-        /// stubs/start.sh lays for Mono's File.Exists.
-        /// </summary>
-        protected static void DeleteInfoFile(string file)
-        {
-            File.Delete(file.Replace('\\', '/'));
         }
 
         /// <summary>
