@@ -70,6 +70,7 @@ namespace Installer.Tests
         {
             // The dates are written and read as dd/MM/yyyy, in the program's Italian culture.
             CultureInfo.CurrentCulture = new CultureInfo("it");
+            Assert.Equal("", Ban.GetRemainingDays());
             Record("trial30days");
             Ban.AddBan();
             Assert.True(Ban.isRegistryBanned());
