@@ -21,11 +21,11 @@ namespace DialogSecurity
               byte[] encrypted;
 
             // Create an RijndaelManaged object
-            // with a generated key and IV.
+            // with the specified key and IV.
             using (RijndaelManaged rijAlg = new RijndaelManaged())
             {
-              rijAlg.GenerateKey();
-              rijAlg.GenerateIV();
+              rijAlg.Key = Key;
+              rijAlg.IV = IV;
 
               // Create an encryptor to perform the stream transform.
               ICryptoTransform encryptor = rijAlg.CreateEncryptor(rijAlg.Key, rijAlg.IV);
@@ -45,8 +45,8 @@ namespace DialogSecurity
               }
             }
 
-            // Return the encrypted bytes from the memory stream.
-            return byteToString(encrypted);
+            // Return the encrypted bytes from the memory stream, as Base64 text.
+            return Convert.ToBase64String(encrypted);
         }
 
         public static string DecryptStringFromBytes(byte[] cipherText, byte[] Key, byte[] IV)

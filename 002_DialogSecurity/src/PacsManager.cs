@@ -23,7 +23,10 @@ namespace DialogSecurity
                 {
                     Directory.Move(dirPacsPICT + "\\Bianconere\\", dirPacsPICT + "\\Bianco e nero\\");
                 }
-                catch { }
+                catch
+                {
+                    return false;
+                }
 
             }
             else
@@ -111,6 +114,7 @@ namespace DialogSecurity
 
             List<string> orginalListNames = orginalNames.ToList();
             int index;
+            bool renamed = true;
 
             string newPath, fileName, fileNewName;
             for (int i = 0; i < dirFiles.Length; i++)
@@ -131,11 +135,14 @@ namespace DialogSecurity
 
                         File.Move(dirFiles[i], newPath + "\\" + fileNewName);
                     }
-                    catch { }
+                    catch
+                    {
+                        renamed = false;
+                    }
                 }
             }
 
-            return true;
+            return renamed;
         }
 
         private static bool DivideItalianPACS(string dirCategory)

@@ -34,6 +34,12 @@ namespace Installer.Tests
             Assert.Equal(authentication, AuthenticationCode.getAuthenticationCode(identification, "AB12-CD34-EF56-GH78"));
             Assert.NotEqual(authentication, AuthenticationCode.getAuthenticationCode(identification, "trial30days"));
             Assert.Equal("BA7816BF8F01CFEA414140DE5DAE2223B00361A396177A9CB410FF61F20015AD", HashFunctions.generateHash("abc"));
+
+            // AES with the caller's key and IV, read back from its text form.
+            byte[] key = new byte[32], iv = new byte[16];
+            key[0] = 1;
+            string encrypted = AesFuntions.EncryptStringToBytes("Mario Rossi", key, iv);
+            Assert.Equal("Mario Rossi", AesFuntions.DecryptStringFromBytes(Convert.FromBase64String(encrypted), key, iv));
         }
 
         [Fact]
