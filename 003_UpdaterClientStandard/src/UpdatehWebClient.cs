@@ -51,7 +51,7 @@ namespace UpdaterClientStandard
         /// </summary>
         public bool IsAuthenticate { get; private set; }
         /// <summary>
-        /// Authentication finished event (called on success)
+        /// Authentication finished event (true on success, false on failure)
         /// </summary>
         public Action<bool> AuthCompleteAction { get; set; }
         /// <summary>
@@ -65,8 +65,11 @@ namespace UpdaterClientStandard
             int result = -1;
             try
             {
-                Stream resultStream = await GetAsync(URL + "api/auth/GetDownloadInfo?language=" + language + "&resource=" + resource).Result.Content.ReadAsStreamAsync();
-                result = Convert.ToInt32(new StreamReader(resultStream, Encoding.UTF8).ReadToEnd());
+                using (HttpResponseMessage response = GetAsync(URL + "api/auth/GetDownloadInfo?language=" + language + "&resource=" + resource).Result)
+                using (StreamReader reader = new StreamReader(await response.Content.ReadAsStreamAsync(), Encoding.UTF8))
+                {
+                    result = Convert.ToInt32(reader.ReadToEnd());
+                }
             }
             catch (Exception)
             {
@@ -84,14 +87,16 @@ namespace UpdaterClientStandard
         {
             try
             {
-                Stream resultStream = await GetAsync(URL + "api/auth/GetDownloadResources?language=" + language + "&resource=" + resource).Result.Content.ReadAsStreamAsync();
-                FileStream fs = File.Create(path + "\\" + resource + ".zip", (int)resultStream.Length);
-                // Initialize the bytes array with the stream length and then fill it with data
-                byte[] bytesInStream = new byte[resultStream.Length];
-                resultStream.Read(bytesInStream, 0, bytesInStream.Length);
-                // Use write method to write to the file specified above
-                fs.Write(bytesInStream, 0, bytesInStream.Length);
-                fs.Dispose();
+                using (HttpResponseMessage response = GetAsync(URL + "api/auth/GetDownloadResources?language=" + language + "&resource=" + resource).Result)
+                using (Stream resultStream = await response.Content.ReadAsStreamAsync())
+                using (FileStream fs = File.Create(path + "\\" + resource + ".zip", (int)resultStream.Length))
+                {
+                    // Initialize the bytes array with the stream length and then fill it with data
+                    byte[] bytesInStream = new byte[resultStream.Length];
+                    resultStream.Read(bytesInStream, 0, bytesInStream.Length);
+                    // Use write method to write to the file specified above
+                    fs.Write(bytesInStream, 0, bytesInStream.Length);
+                }
                 if (action != null)
                 {
                     action(new DownloadRequest()
@@ -134,7 +139,7 @@ namespace UpdaterClientStandard
             {
                 if (!reset)
                 {
-                    var files = Directory.GetFiles(path ?? "", resource + ".*").Where(w=>!w.Contains("zip")).OrderBy(o => o);
+                    var files = Directory.GetFiles(path + "\\", resource + ".*").Where(w=>!w.Contains("zip")).OrderBy(o => o);
                     if (files.Any())
                     {
                         var last = files.Last();
@@ -149,19 +154,22 @@ namespace UpdaterClientStandard
                         string extension = i < 1 ? "zip" : "z" + i.ToString().PadLeft(2, '0');
                         string completePath = path + "\\" + resource + "." + extension;
 
-                        Stream resultStream = GetAsync(string.Format("{0}api/auth/GetDownloadParts?language={1}&resource={2}&index={3}", URL, language, resource, i)).Result.Content.ReadAsStreamAsync().Result;
-
-                        if (File.Exists(completePath))
+                        using (HttpResponseMessage response = GetAsync(string.Format("{0}api/auth/GetDownloadParts?language={1}&resource={2}&index={3}", URL, language, resource, i)).Result)
+                        using (Stream resultStream = response.Content.ReadAsStreamAsync().Result)
                         {
-                            File.Delete(completePath);
+                            if (File.Exists(completePath))
+                            {
+                                File.Delete(completePath);
+                            }
+                            using (FileStream fs = File.Create(completePath, (int)resultStream.Length))
+                            {
+                                // Initialize the bytes array with the stream length and then fill it with data
+                                byte[] bytesInStream = new byte[resultStream.Length];
+                                resultStream.Read(bytesInStream, 0, bytesInStream.Length);
+                                // Use write method to write to the file specified above
+                                fs.Write(bytesInStream, 0, bytesInStream.Length);
+                            }
                         }
-                        FileStream fs = File.Create(completePath, (int)resultStream.Length);
-                        // Initialize the bytes array with the stream length and then fill it with data
-                        byte[] bytesInStream = new byte[resultStream.Length];
-                        resultStream.Read(bytesInStream, 0, bytesInStream.Length);
-                        // Use write method to write to the file specified above
-                        fs.Write(bytesInStream, 0, bytesInStream.Length);
-                        fs.Dispose();
                         if (action != null)
                         {
                             if (action(new DownloadRequest()
@@ -234,6 +242,10 @@ namespace UpdaterClientStandard
                                 AuthCompleteAction(true);
                             }
                         }
+                        else if (AuthCompleteAction != null)
+                        {
+                            AuthCompleteAction(false);
+                        }
                     }, string.Format("{0}api/Auth/AuthCode", URL), "POST", "application/json",
                         new
                         {
@@ -301,30 +313,36 @@ namespace UpdaterClientStandard
             request.BeginGetRequestStream(new AsyncCallback(postData =>
             {
                 HttpWebRequest i = (HttpWebRequest)postData.AsyncState;
-                // End the operation.
-                Stream postStream = i.EndGetRequestStream(postData);
-                // Write the data to the request stream.  
-                postStream.Write(byteArray, 0, byteArray.Length);
-                // Close the Stream object.  
-                postStream.Dispose();
+                try
+                {
+                    // End the operation.
+                    Stream postStream = i.EndGetRequestStream(postData);
+                    // Write the data to the request stream.  
+                    postStream.Write(byteArray, 0, byteArray.Length);
+                    // Close the Stream object.  
+                    postStream.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    action(default(T), ex);
+                    return;
+                }
                 // Start the asynchronous operation to get the response
                 i.BeginGetResponse(new AsyncCallback(finishWebRequest =>
                 {
                     try
                     {
-                        // response from the server.  
-                        HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)finishWebRequest.AsyncState).EndGetResponse(finishWebRequest);
-                        Stream streamResponse = response.GetResponseStream();
-                        StreamReader streamRead = new StreamReader(streamResponse);
-                        responseString = streamRead.ReadToEnd();
-                        T r = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
-                        action(r, null);
-                        // Close the stream object  
-                        streamResponse.Dispose();
-                        streamRead.Dispose();
-                        response.Dispose();
+                        // response from the server, its stream and reader closed at the end
+                        using (HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)finishWebRequest.AsyncState).EndGetResponse(finishWebRequest))
+                        using (Stream streamResponse = response.GetResponseStream())
+                        using (StreamReader streamRead = new StreamReader(streamResponse))
+                        {
+                            responseString = streamRead.ReadToEnd();
+                            T r = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
+                            action(r, null);
+                        }
                     }
-                    catch (WebException ex)
+                    catch (Exception ex)
                     {
                         action(default(T), ex);
                     }

@@ -56,6 +56,28 @@ namespace Installer.Tests
             Assert.Equal(0, (await DownloadParts("data1", true)).First());
 
             Assert.Equal(new[] { -1 }, await DownloadParts("nothing", false));
+            // Without a folder, the parts on disk are looked for where they would be written.
+            Assert.Equal(0, await client.DownloadUpdatePart("it", "nothing"));
+        }
+
+        [Fact]
+        public async Task SignInFailuresComeBackAsErrors()
+        {
+            // No server on that port: the sign-in ends, unsigned.
+            TaskCompletionSource<bool> signedIn = new TaskCompletionSource<bool>();
+            UpdatehWebClient offline = new UpdatehWebClient("AB12-CD34-EF56-GH78", "full", "http://localhost:1/", "true");
+            offline.AuthCompleteAction = signedIn.SetResult;
+            offline.Login();
+            Assert.Same(signedIn.Task, await Task.WhenAny(signedIn.Task, Task.Delay(30000)));
+            Assert.False(signedIn.Task.Result);
+
+            // An answer that is not of the type asked for.
+            string server = Configuration.GetServerFromRegion("Europe");
+            TaskCompletionSource<Exception> answered = new TaskCompletionSource<Exception>();
+            UpdatehWebClient.SendRequest<int>((number, error) => answered.SetResult(error), server + "api/Auth/AuthCode", new Uri(server), "POST", "application/json",
+                                              new { usr = "AB12-CD34-EF56-GH78", pwd = "full", release = "true" });
+            Assert.Same(answered.Task, await Task.WhenAny(answered.Task, Task.Delay(30000)));
+            Assert.NotNull(answered.Task.Result);
         }
 
         [Fact]
