@@ -48,6 +48,10 @@ namespace Installer
                         AuthCompleteAction(true);
                     }
                 }
+                else if (AuthCompleteAction != null)
+                {
+                    AuthCompleteAction(false);
+                }
             }, string.Format("{0}api/Auth/AuthCode", URL), "POST", "application/json", new { Email = USER, Password = PASSWORD, Release = release });
         }
 
@@ -98,10 +102,18 @@ namespace Installer
             request.BeginGetRequestStream((IAsyncResult asynchronousResult) =>
             {
                 HttpWebRequest httpRequest = (HttpWebRequest)asynchronousResult.AsyncState;
-                Stream postStream = httpRequest.EndGetRequestStream(asynchronousResult);
+                try
+                {
+                    Stream postStream = httpRequest.EndGetRequestStream(asynchronousResult);
 
-                postStream.Write(byteArray, 0, byteArray.Length);
-                postStream.Dispose();
+                    postStream.Write(byteArray, 0, byteArray.Length);
+                    postStream.Dispose();
+                }
+                catch (Exception e)
+                {
+                    action.Invoke(default(T), e);
+                    return;
+                }
 
                 httpRequest.BeginGetResponse((IAsyncResult asynchronousResult1) =>
                 {
@@ -111,17 +123,16 @@ namespace Installer
 
                         httpRequest1.UserAgent = "wget";
                         httpRequest1.Timeout = 190000;
-                        HttpWebResponse httpResponse1 = (HttpWebResponse)httpRequest1.EndGetResponse(asynchronousResult1);
-                        Stream streamResponse = httpResponse1.GetResponseStream();
-                        StreamReader streamRead = new StreamReader(streamResponse);
-                        responseString = streamRead.ReadToEnd();
-                        T responsObject = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
-                        action.Invoke(responsObject, null);
-                        streamResponse.Dispose();
-                        streamRead.Dispose();
-                        httpResponse1.Dispose();
+                        using (HttpWebResponse httpResponse1 = (HttpWebResponse)httpRequest1.EndGetResponse(asynchronousResult1))
+                        using (Stream streamResponse = httpResponse1.GetResponseStream())
+                        using (StreamReader streamRead = new StreamReader(streamResponse))
+                        {
+                            responseString = streamRead.ReadToEnd();
+                            T responsObject = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
+                            action.Invoke(responsObject, null);
+                        }
                     }
-                    catch (WebException e)
+                    catch (Exception e)
                     {
                         action.Invoke(default(T), e);
                     }

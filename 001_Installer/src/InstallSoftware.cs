@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using File = System.IO.File;
 
 namespace Installer
 {
@@ -124,9 +125,7 @@ namespace Installer
             string FilePath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.CommonApplicationData ) + @"\db.sqlite";
             try
             {
-                SaveFile( FilePath, Resources.db );
-
-                return true;
+                return SaveFile( FilePath, Resources.db );
             }
             catch
             {
@@ -212,9 +211,7 @@ namespace Installer
                     Resources.DialogoIcon.Save(icoStream);
                 }
 
-                CreateShortcut(ExecutableName, desktopPath, fullPath + ".exe", fullPath + ".ico");
-
-                return true;
+                return CreateShortcut(ExecutableName, desktopPath, fullPath + ".exe", fullPath + ".ico");
             }
             catch
             {
@@ -358,8 +355,8 @@ namespace Installer
             }catch
             {
                 // A failure while deleting the temporary folder is not treated as an install
-                // failure. This path returns true even when the translation itself reported false.
-                return true;
+                // failure: the translation's own result is returned.
+                return done;
             }
         }
 

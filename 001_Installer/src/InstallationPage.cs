@@ -104,13 +104,14 @@ namespace Installer
         {
             var redistKeyDown = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64\";
             // Pattern ricerca: vcredist_x64.exe, logica ricerca path: HKEY_LOCAL_MACHINE/SOFTWARE/WOW6432Node/Microsoft/VisualStudio/14.0/VC/Runtimes/x64
-            RegistryKey redistKey64 = Registry.LocalMachine.OpenSubKey(redistKeyDown, RegistryKeyPermissionCheck.ReadWriteSubTree);
+            RegistryKey redistKey64 = Registry.LocalMachine.OpenSubKey(redistKeyDown);
 
             bool redistInstalled = false;
 
             if (redistKey64 != null)
             {
                 redistInstalled = true;
+                redistKey64.Close();
             }
 
             if(!redistInstalled)
@@ -142,10 +143,11 @@ namespace Installer
                         Arguments = "/passive /norestart"
                     });
 
-                    process64.WaitForExit();
-
-                    var pout = process64.StandardError.ReadToEnd();
+                    // Both pipes are read while it runs, so that a full one never stops it.
+                    var poutRead = process64.StandardError.ReadToEndAsync();
                     var pmsg = process64.StandardOutput.ReadToEnd();
+                    process64.WaitForExit();
+                    var pout = poutRead.Result;
 
                     if (process64.ExitCode != 0 && process64.ExitCode != 3010)
                     {
@@ -187,7 +189,7 @@ namespace Installer
             }
             fileVersionInfo = GetFileVersionInfo();
 
-            UpdateRegister(fileVersionInfo);
+            success = success && UpdateRegister(fileVersionInfo);
 
 
             // DOWNLOAD DLL
@@ -358,7 +360,7 @@ namespace Installer
         private void DownloadExe()
         {
             locking = true;
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
             if (!Directory.Exists(InstallSoftware.InstallFolder))
             {
                 Directory.CreateDirectory(InstallSoftware.InstallFolder);
@@ -397,7 +399,7 @@ namespace Installer
                                                     entry.Extract(location, ExtractExistingFileAction.OverwriteSilently);
                                                 }
                                             }
-                                            File.CreateText(pathFileExe);
+                                            File.CreateText(pathFileExe).Dispose();
 
 
                                             if (File.Exists(exeError))
@@ -407,7 +409,7 @@ namespace Installer
                                         }
                                         catch
                                         {
-                                            File.CreateText(exeError);
+                                            File.CreateText(exeError).Dispose();
                                             this.TimeoutDownload();
                                         }
                                     }
@@ -421,7 +423,7 @@ namespace Installer
                                 if (info.Index < 0)
                                 {
                                     // errore download
-                                    File.CreateText(exeError);
+                                    File.CreateText(exeError).Dispose();
                                     this.TimeoutDownload();
                                 }
 
@@ -451,7 +453,7 @@ namespace Installer
         private void DownloadDLL()
         {
             locking = true;
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
 
             Task.Run(() =>
             {
@@ -486,7 +488,7 @@ namespace Installer
                                                 entry.Extract(location, ExtractExistingFileAction.OverwriteSilently);
                                             }
                                         }
-                                        File.CreateText(pathFileDLL);
+                                        File.CreateText(pathFileDLL).Dispose();
 
 
                                         if (File.Exists(DLLError))
@@ -496,7 +498,7 @@ namespace Installer
                                     }
                                     catch
                                     {
-                                        File.CreateText(DLLError);
+                                        File.CreateText(DLLError).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -509,7 +511,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(DLLError);
+                                File.CreateText(DLLError).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -577,7 +579,7 @@ namespace Installer
                                             }
                                         }
 
-                                        File.CreateText(acapelaPart_path);
+                                        File.CreateText(acapelaPart_path).Dispose();
 
 
                                         if (File.Exists(acapelaErrorPart))
@@ -587,7 +589,7 @@ namespace Installer
                                     }
                                     catch
                                     {
-                                        File.CreateText(acapelaErrorPart);
+                                        File.CreateText(acapelaErrorPart).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -600,7 +602,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(langError);
+                                File.CreateText(acapelaErrorPart).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -628,7 +630,7 @@ namespace Installer
         private void DownloadVoices()
         {
             locking = true;
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
 
             Task.Run(() =>
             {
@@ -664,7 +666,7 @@ namespace Installer
                                             }
                                         }
 
-                                        File.CreateText(pathFileLang);
+                                        File.CreateText(pathFileLang).Dispose();
 
 
                                         if (File.Exists(langError))
@@ -674,7 +676,7 @@ namespace Installer
                                     }
                                     catch
                                     {
-                                        File.CreateText(langError);
+                                        File.CreateText(langError).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -687,7 +689,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(langError);
+                                File.CreateText(langError).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -716,7 +718,7 @@ namespace Installer
         {
             locking = true;
 
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
 
             Task.Run(() =>
             {
@@ -753,7 +755,7 @@ namespace Installer
                                             }
                                         }
 
-                                        File.CreateText(pathFileStructures);
+                                        File.CreateText(pathFileStructures).Dispose();
 
 
                                         if (File.Exists(structError))
@@ -764,7 +766,7 @@ namespace Installer
                                     catch
                                     {
 
-                                        File.CreateText(structError);
+                                        File.CreateText(structError).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -777,7 +779,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(structError);
+                                File.CreateText(structError).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -787,12 +789,12 @@ namespace Installer
                             {
                                 this.Invoke((Action)(() =>
                                 {
-                                    lDownloadProgress.Text = string.Format("{0} {1}%", Installer.Multilanguage.Language.DownloadExe, (int)total);
+                                    lDownloadProgress.Text = string.Format("{0} {1}%", Installer.Multilanguage.Language.DownloadStructures, (int)total);
                                 }));
                             }
                             else
                             {
-                                lDownloadProgress.Text = string.Format("{0} {1}%", Installer.Multilanguage.Language.DownloadExe, (int)total);
+                                lDownloadProgress.Text = string.Format("{0} {1}%", Installer.Multilanguage.Language.DownloadStructures, (int)total);
                             }
                         }));
                         return false;
@@ -806,7 +808,7 @@ namespace Installer
         private void DownloadPACS()
         {
             locking = true;
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
 
             Task.Run(() =>
             {
@@ -851,7 +853,7 @@ namespace Installer
                                                 entry.Extract(location, ExtractExistingFileAction.OverwriteSilently);
                                             }
                                         }
-                                        File.CreateText(pathFilePACS);
+                                        File.CreateText(pathFilePACS).Dispose();
 
 
                                         if (File.Exists(PACSError))
@@ -862,7 +864,7 @@ namespace Installer
                                     catch(Exception e)
                                     {
                                         string v = e.Message;
-                                        File.CreateText(PACSError);
+                                        File.CreateText(PACSError).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -873,7 +875,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(PACSError);
+                                File.CreateText(PACSError).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -902,7 +904,7 @@ namespace Installer
         private void DownloadARASAAC(string arasaacPart)
         {
             locking = true;
-            lDownloadProgress.Visible = true;
+            Invoke((Action)(() => lDownloadProgress.Visible = true));
             string arasaacErrorPart = ARASAACError + arasaacPart + ".txt";
 
             Task.Run(() =>
@@ -949,7 +951,7 @@ namespace Installer
                                             }
                                         }
 
-                                        File.CreateText(arasaacPart_path);
+                                        File.CreateText(arasaacPart_path).Dispose();
 
 
                                         if (File.Exists(arasaacErrorPart))
@@ -960,7 +962,7 @@ namespace Installer
                                     catch (Exception e)
                                     {
                                         string v = e.Message;
-                                        File.CreateText(arasaacErrorPart);
+                                        File.CreateText(arasaacErrorPart).Dispose();
                                         this.TimeoutDownload();
                                     }
                                 }
@@ -971,7 +973,7 @@ namespace Installer
 
                             if (info.Index < 0)
                             {
-                                File.CreateText(arasaacErrorPart);
+                                File.CreateText(arasaacErrorPart).Dispose();
                                 this.TimeoutDownload();
                             }
 
@@ -1059,6 +1061,13 @@ namespace Installer
 
         private void backWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(Installer.Multilanguage.Language.programInstallationFailed);
+                Application.Exit();
+                return;
+            }
+
             progressBar.Value = 100;
             lPercent.Text = "100%";
             lStep.Text = (string)Installer.Multilanguage.Language.InstallationCompleted;

@@ -66,12 +66,10 @@ namespace Installer
         {
             try
             {
-                // SpecialFolder.Personal.ToString() gives the enum name, not a folder path. The
-                // path checked here is therefore "PersonalEula.rtf" relative to the current
-                // directory.
-                if ( File.Exists( Environment.SpecialFolder.Personal.ToString() + "Eula.rtf" ) )
+                // The licence file left in the documents folder.
+                if ( File.Exists( Environment.GetFolderPath( Environment.SpecialFolder.Personal ) + @"\Eula.rtf" ) )
                 {
-                    File.Delete( Environment.SpecialFolder.Personal.ToString() + "Eula.rtf" );
+                    File.Delete( Environment.GetFolderPath( Environment.SpecialFolder.Personal ) + @"\Eula.rtf" );
                 }
 
                 // The program starts only when the user chose to launch it and the executable
@@ -232,10 +230,11 @@ namespace Installer
                     size = 2;
                 }
 
-                Pen pen = new Pen( colore, size );
-
-                g.DrawLine( pen, x, y, ( x + min ) - ( 2 * off ), ( y + min ) - ( 2 * off ) );
-                g.DrawLine( pen, ( x + min ) - ( 2 * off ), y, x, ( y + min ) - ( 2 * off ) );
+                using (Pen pen = new Pen( colore, size ))
+                {
+                    g.DrawLine( pen, x, y, ( x + min ) - ( 2 * off ), ( y + min ) - ( 2 * off ) );
+                    g.DrawLine( pen, ( x + min ) - ( 2 * off ), y, x, ( y + min ) - ( 2 * off ) );
+                }
 
                 // Graphics.Save only stores a state. The bitmap already holds the drawing.
                 g.Save();

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DialogSecurity;
 using Installer;
@@ -50,6 +52,53 @@ namespace Installer.Tests
                     Assert.False(Directory.Exists(pictograms));
                 }
             });
+        }
+
+        [Fact]
+        public void AFailedRuntimeInstallerEndsTheInstallationUnfinished()
+        {
+            Ui.Run(() =>
+            {
+                File.Move("vc_redist.x64.exe", "vc_redist.x64.exe.aside");
+                try
+                {
+                    using (Index index = Ui.WalkToRegistration(null))
+                    using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.OK))
+                    {
+                        Ui.Press(index, "pbInternet");
+
+                        Assert.True(Ui.WaitFor(() => answerer.Messages.Contains(Language.programInstallationFailed), 60));
+                        Assert.False(index.Controls.Find("lStep", true).Any(step => step.Text == Language.InstallationCompleted));
+                        Assert.True(Register.RegistryKeyAlreadyInstalled());
+                    }
+                }
+                finally
+                {
+                    File.Move("vc_redist.x64.exe.aside", "vc_redist.x64.exe");
+                }
+            });
+        }
+
+        [Fact]
+        public async Task OlderSignInClientEndsItsSignInEitherWay()
+        {
+            string server = Configuration.GetServerFromRegion("Europe");
+            foreach (string url in new[] { server, "http://localhost:1/" })
+            {
+                TaskCompletionSource<bool> signedIn = new TaskCompletionSource<bool>();
+                AuthWebClient client = new AuthWebClient("AB12-CD34-EF56-GH78", "full", url, true);
+                client.AuthCompleteAction = signedIn.SetResult;
+                client.Login();
+                Assert.Same(signedIn.Task, await Task.WhenAny(signedIn.Task, Task.Delay(30000)));
+                Assert.Equal(url == server, signedIn.Task.Result);
+            }
+
+            // An answer that is not of the type asked for.
+            TaskCompletionSource<Exception> answered = new TaskCompletionSource<Exception>();
+            AuthWebClient.SendRequest<int>((number, error) => answered.SetResult(error), server + "api/Auth/AuthCode", new Uri(server), "POST", "application/json",
+                                           new { Email = "AB12-CD34-EF56-GH78", Password = "full", Release = true });
+            Assert.Same(answered.Task, await Task.WhenAny(answered.Task, Task.Delay(30000)));
+            Assert.NotNull(answered.Task.Result);
         }
 
         private static DialogResult AnswerArasaac(Form dialog, bool accept)

@@ -38,8 +38,7 @@ namespace Installer.Tests
 
         private static void Clean()
         {
-            // Every installation then runs the runtime installer. Mono keeps a key that was
-            // opened and not closed, as InstallRedist leaves it, even after it is deleted.
+            // Every installation then runs the runtime installer.
             Registry.LocalMachine.DeleteSubKeyTree(RedistKey, false);
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DialogoAAC", false);
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\DialogoAAC", false);
