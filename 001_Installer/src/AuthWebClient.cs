@@ -75,23 +75,23 @@ namespace Installer
 
         public static void SendRequest<T>(Action<T, Exception> action, String url, Uri uri, String method, String contentType, params object[] parameters)
         {
-            dynamic test;
+            dynamic objJson;
             string responseString = string.Empty;
-            var builderTest = new StringBuilder();
-            foreach (var dy in parameters)
+            var buff = new StringBuilder();
+            foreach (var item in parameters)
             {
-                builderTest.Append(JsonConvert.SerializeObject(dy));
+                buff.Append(JsonConvert.SerializeObject(item));
             }
 
             if (parameters[0] is string)
             {
-                test = (string)parameters[0];
+                objJson = (string)parameters[0];
             }
             else
             {
-                test = builderTest.ToString();
+                objJson = buff.ToString();
             }
-            byte[] byteArray = Encoding.UTF8.GetBytes(test);
+            byte[] byteArray = Encoding.UTF8.GetBytes(objJson);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = method;
@@ -115,21 +115,21 @@ namespace Installer
                     return;
                 }
 
-                httpRequest.BeginGetResponse((IAsyncResult asynchronousResult1) =>
+                httpRequest.BeginGetResponse((IAsyncResult responseResult) =>
                 {
                     try
                     {
-                        HttpWebRequest httpRequest1 = (HttpWebRequest)asynchronousResult1.AsyncState;
+                        HttpWebRequest responseRequest = (HttpWebRequest)responseResult.AsyncState;
 
-                        httpRequest1.UserAgent = "wget";
-                        httpRequest1.Timeout = 190000;
-                        using (HttpWebResponse httpResponse1 = (HttpWebResponse)httpRequest1.EndGetResponse(asynchronousResult1))
-                        using (Stream streamResponse = httpResponse1.GetResponseStream())
+                        responseRequest.UserAgent = "wget";
+                        responseRequest.Timeout = 190000;
+                        using (HttpWebResponse httpResponse = (HttpWebResponse)responseRequest.EndGetResponse(responseResult))
+                        using (Stream streamResponse = httpResponse.GetResponseStream())
                         using (StreamReader streamRead = new StreamReader(streamResponse))
                         {
                             responseString = streamRead.ReadToEnd();
-                            T responsObject = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
-                            action.Invoke(responsObject, null);
+                            T responseObject = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
+                            action.Invoke(responseObject, null);
                         }
                     }
                     catch (Exception e)

@@ -22,7 +22,7 @@ namespace Installer
 
 		private RegistrationPage registrationPage;
 
-		private InstallationPage installCompleted;
+		private InstallationPage installationPage;
 
 		private string authenticationCode;
 
@@ -142,7 +142,7 @@ namespace Installer
 
 		public bool ExecuteAfterInstallation()
 		{
-			return this.installCompleted.isDesktopIconChecked();
+			return this.installationPage.isExecuteDialogoChecked();
 		}
 
 		private void Center_bNext()
@@ -350,13 +350,13 @@ namespace Installer
 
 		private void showInstallationCompletedPage()
 		{
-			if (this.installCompleted == null)
+			if (this.installationPage == null)
 			{
-				this.installCompleted = new InstallationPage();
-				this.pContenuti.Controls.Add(this.installCompleted);
+				this.installationPage = new InstallationPage();
+				this.pContenuti.Controls.Add(this.installationPage);
 			}
 			this.EnableLabel(this.lInstallation);
-			this.installCompleted.Show();
+			this.installationPage.Show();
 			if (this.registrationPage != null)
 			{
 				this.registrationPage.Hide();

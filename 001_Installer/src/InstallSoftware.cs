@@ -32,7 +32,7 @@ namespace Installer
         public static string InstallFolder = System.Environment.
                                              GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) +
                                              @"\" + ExecutableName + @"\";
-        public static string StarMenuFolder = System.Environment.
+        public static string StartMenuFolder = System.Environment.
                                               GetFolderPath(System.Environment.SpecialFolder.StartMenu);
         /// <summary>
         /// Holds the boards moved aside by SaveStructures until InstallSavedStructures moves them
@@ -336,8 +336,8 @@ namespace Installer
         {
             LanguageManager.Initialize();
 
-            string dirPictures = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string dirTmp = dirPictures + @"\DialogTMP";
+            string dirAppData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string dirTmp = dirAppData + @"\DialogTMP";
             // The folder uses the upper-case language code, for example "...\PACS\IT\".
             string dirPACS = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures) + @"\PACS\" + LanguageManager.Language.ToUpper() + @"\";
 
@@ -425,9 +425,9 @@ namespace Installer
         {
             try
             {
-                if ( !Directory.Exists( StarMenuFolder + @"\" + ExecutableName ) )
+                if ( !Directory.Exists( StartMenuFolder + @"\" + ExecutableName ) )
                 {
-                    Directory.CreateDirectory( StarMenuFolder + @"\" + ExecutableName );
+                    Directory.CreateDirectory( StartMenuFolder + @"\" + ExecutableName );
                 }
             }
             catch
@@ -436,7 +436,7 @@ namespace Installer
             }
 
             // The shortcut targets the same .exe and .ico paths that InstallIcon builds.
-            return CreateShortcut(ExecutableName, StarMenuFolder + @"\" + ExecutableName, InstallFolder + @"\" + ExecutableName + ".exe",
+            return CreateShortcut(ExecutableName, StartMenuFolder + @"\" + ExecutableName, InstallFolder + @"\" + ExecutableName + ".exe",
                                   InstallFolder + @"\" + ExecutableName + ".ico");
         }
 

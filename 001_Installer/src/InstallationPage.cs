@@ -89,7 +89,7 @@ namespace Installer
             client.Login();
         }
 
-        public bool isDesktopIconChecked()
+        public bool isExecuteDialogoChecked()
         {
             return cbExecuteDialogo.Checked;
         }
@@ -370,7 +370,7 @@ namespace Installer
             {
                 Invoke((Action)(async () =>
                 {
-                    await client.DownloadUpdatePart(LanguageManager.Language, SofwtareTypeToDownload(), InstallSoftware.dirTmpDownloads, File.Exists(exeError), 
+                    await client.DownloadUpdatePart(LanguageManager.Language, SoftwareTypeToDownload(), InstallSoftware.dirTmpDownloads, File.Exists(exeError), 
                         (info =>
                         {
                             if (info.Error != null)
@@ -1026,7 +1026,7 @@ namespace Installer
 
         //COMPLETAMENTO
 
-        private string SofwtareTypeToDownload()
+        private string SoftwareTypeToDownload()
         {
             string typeToDownload = "";
 
@@ -1074,7 +1074,7 @@ namespace Installer
             pProgress.Hide();
             pCompleted.Show();
 
-            Program.FinisInstallation();
+            Program.FinishInstallation();
         }
         #endregion
 

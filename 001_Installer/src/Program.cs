@@ -121,7 +121,7 @@ namespace Installer
             return true;
         }
 
-        public static void FinisInstallation()
+        public static void FinishInstallation()
         {
             index.FinishInstallation();
         }

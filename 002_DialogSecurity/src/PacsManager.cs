@@ -99,20 +99,20 @@ namespace DialogSecurity
             }
 
             string[] pacs = GetPacs(Language).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            string[] orginalNames = new string[pacs.Length];
+            string[] originalNames = new string[pacs.Length];
             string[] newNames = new string[pacs.Length];
 
             string[] temp;
             for (int i = 0; i < pacs.Length; i++)
             {
                 temp = pacs[i].Split(',');
-                orginalNames[i] = BlackWhite ? ConvertToBlackWhite(temp[1]) : temp[1];
+                originalNames[i] = BlackWhite ? ConvertToBlackWhite(temp[1]) : temp[1];
                 newNames[i] = BlackWhite ? ConvertToBlackWhite(temp[0]) : temp[0];
             }
 
             //Cerco l'indice del nome del diverso nel dizionario
 
-            List<string> orginalListNames = orginalNames.ToList();
+            List<string> originalListNames = originalNames.ToList();
             int index;
             bool renamed = true;
 
@@ -120,12 +120,12 @@ namespace DialogSecurity
             for (int i = 0; i < dirFiles.Length; i++)
             {
                 fileName = Path.GetFileName(dirFiles[i]);
-                index = orginalListNames.IndexOf(fileName);
+                index = originalListNames.IndexOf(fileName);
 
                 if (index >= 0 && index < newNames.Length)
                 {
                     fileNewName = newNames[index];
-                    newPath = dirCategory + GetFirstCharater(fileNewName);
+                    newPath = dirCategory + GetFirstCharacter(fileNewName);
                     try
                     {
                         if (!Directory.Exists(newPath))
@@ -227,7 +227,7 @@ namespace DialogSecurity
             return (Path.GetPathRoot(pathPAC) + Path.GetFileNameWithoutExtension(pathPAC) + " BN" + Path.GetExtension(pathPAC));
         }
 
-        private static string GetFirstCharater(string NamePacs)
+        private static string GetFirstCharacter(string NamePacs)
         {
             if (string.IsNullOrWhiteSpace(NamePacs))
             {

@@ -312,11 +312,11 @@ namespace UpdaterClientStandard
             // Start the asynchronous operation.
             request.BeginGetRequestStream(new AsyncCallback(postData =>
             {
-                HttpWebRequest i = (HttpWebRequest)postData.AsyncState;
+                HttpWebRequest httpRequest = (HttpWebRequest)postData.AsyncState;
                 try
                 {
                     // End the operation.
-                    Stream postStream = i.EndGetRequestStream(postData);
+                    Stream postStream = httpRequest.EndGetRequestStream(postData);
                     // Write the data to the request stream.  
                     postStream.Write(byteArray, 0, byteArray.Length);
                     // Close the Stream object.  
@@ -328,7 +328,7 @@ namespace UpdaterClientStandard
                     return;
                 }
                 // Start the asynchronous operation to get the response
-                i.BeginGetResponse(new AsyncCallback(finishWebRequest =>
+                httpRequest.BeginGetResponse(new AsyncCallback(finishWebRequest =>
                 {
                     try
                     {
@@ -338,15 +338,15 @@ namespace UpdaterClientStandard
                         using (StreamReader streamRead = new StreamReader(streamResponse))
                         {
                             responseString = streamRead.ReadToEnd();
-                            T r = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
-                            action(r, null);
+                            T responseObject = (T)JsonConvert.DeserializeObject(responseString, typeof(T));
+                            action(responseObject, null);
                         }
                     }
                     catch (Exception ex)
                     {
                         action(default(T), ex);
                     }
-                }), i);
+                }), httpRequest);
             }), request);
         }
     }

@@ -158,7 +158,7 @@ namespace Installer.Tests
                     Assert.Equal("The serial code is not valid.", answerer.Messages[0]);
                     Ui.Pump(200);
                     Assert.True(Ui.Find<Panel>(index, "pInfoRegistration").Visible);
-                    Assert.Null(Ui.Field(index, "installCompleted"));
+                    Assert.Null(Ui.Field(index, "installationPage"));
                 }
             });
         }
