@@ -334,7 +334,7 @@ namespace Installer
             progressBar.Value = e.ProgressPercentage;
             lPercent.Text = e.ProgressPercentage.ToString() + "%";
             if(e.ProgressPercentage <= 25)
-                lStep.Text = (string)Installer.Multilanguage.Language.InstallationCreatingDir;
+                lStep.Text = Installer.Multilanguage.Language.InstallationCreatingDir;
             else if (e.ProgressPercentage >= 26 && e.ProgressPercentage < 35)
                 lStep.Text = Installer.Multilanguage.Language.lStructureInstallation;
             else if (e.ProgressPercentage >= 35 && e.ProgressPercentage < 45)
@@ -861,9 +861,8 @@ namespace Installer
                                             File.Delete(PACSError);
                                         }
                                     }
-                                    catch(Exception e)
+                                    catch
                                     {
-                                        string v = e.Message;
                                         File.CreateText(PACSError).Dispose();
                                         this.TimeoutDownload();
                                     }
@@ -959,9 +958,8 @@ namespace Installer
                                             File.Delete(arasaacErrorPart);
                                         }
                                     }
-                                    catch (Exception e)
+                                    catch
                                     {
-                                        string v = e.Message;
                                         File.CreateText(arasaacErrorPart).Dispose();
                                         this.TimeoutDownload();
                                     }
@@ -1070,7 +1068,7 @@ namespace Installer
 
             progressBar.Value = 100;
             lPercent.Text = "100%";
-            lStep.Text = (string)Installer.Multilanguage.Language.InstallationCompleted;
+            lStep.Text = Installer.Multilanguage.Language.InstallationCompleted;
             pProgress.Hide();
             pCompleted.Show();
 

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Mail;
 
-public enum TextBoxType { Text, Number, Email};
-
 namespace Installer
 {
     public partial class TextBoxInstaller : UserControl

@@ -103,13 +103,11 @@ namespace DialogSecurity
         public static String byteToString(byte[] value)
         {
             
-            UnicodeEncoding converter = new UnicodeEncoding();
             return System.Text.Encoding.UTF8.GetString(value);
         }
 
         public static byte[] stringToByte(string value)
         {
-            UnicodeEncoding converter = new UnicodeEncoding();
             return System.Text.Encoding.UTF8.GetBytes(value);
         }
     }

@@ -254,9 +254,8 @@ namespace UpdaterClientStandard
                             release = this.release
                         });
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
         /// <summary>
@@ -301,7 +300,7 @@ namespace UpdaterClientStandard
             if (parameters[0] is string)
                 objJson = (string)parameters[0];
             else
-                objJson = (string)buff.ToString();
+                objJson = buff.ToString();
             byte[] byteArray = Encoding.UTF8.GetBytes(objJson);
             // Create a request using a URL that can receive a post.   
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
