@@ -7,7 +7,7 @@
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 run=$here/.run
-installer=${1:-$here/../001_Installer/src/bin/Debug/net48}
+installer=${1:-$here/../Installer/src/bin/Debug/net48}
 mkdir -p "$run" "$installer"
 
 grep -q "hub-eu.example" /etc/hosts ||
