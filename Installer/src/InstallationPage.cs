@@ -102,9 +102,9 @@ namespace Installer
         #region installazioni/eliminazioni
         private void InstallRedist()
         {
-            var redistKeyDown = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64\";
+            var redistKeyPath = @"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64\";
             // Pattern ricerca: vcredist_x64.exe, logica ricerca path: HKEY_LOCAL_MACHINE/SOFTWARE/WOW6432Node/Microsoft/VisualStudio/14.0/VC/Runtimes/x64
-            RegistryKey redistKey64 = Registry.LocalMachine.OpenSubKey(redistKeyDown);
+            RegistryKey redistKey64 = Registry.LocalMachine.OpenSubKey(redistKeyPath);
 
             bool redistInstalled = false;
 
